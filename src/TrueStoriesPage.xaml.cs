@@ -1,0 +1,32 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace BelreRel
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class TrueStoriesPage : ContentPage
+    {
+        /// <summary>
+        /// The four buttons bind to commands by name through the binding context; these addresses
+        /// are the stories they stand for.
+        /// </summary>
+        string nurl1 = @"https://www.stories-site.example/the-glass-of-water";
+        string isurl1 = @"https://www.stories-site.example/the-red-yellow-coloured-liquids";
+        string gburl1 = @"https://www.stories-site.example/story-three";
+        string itturl1 = @"https://www.stories-site.example/story-four";
+        /// <summary>
+        /// Stays 0 when the parameterless constructor is used; the tab page passes 1 or 2.
+        /// </summary>
+        int pagenumber = 0;
+        public TrueStoriesPage(int pageno)
+        {
+            InitializeComponent();
+            pagenumber = pageno;
+        }
+
+        public TrueStoriesPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
