@@ -1,19 +1,5 @@
 namespace BelreRel
 {
-    public enum Preaching
-    {
-        Preaching,
-        Magazine,
-        Weekpreaching,
-        AudioMagazine,
-        DailyDevotion,
-        JesusComingMessage,
-        TrueStoreisWeb,
-        Urlparameters,
-        HomePage,
-        Aboutus
-    }
-
     public class MethodsClass
     {
         /// <summary>

@@ -14,6 +14,8 @@ namespace BelreRel
         TrueStoreisWeb,
         TrueStoriesPDF,
         TrueStoriesAudio,
+        Urlparameters,
+        HomePage,
         Aboutus
     }
 }

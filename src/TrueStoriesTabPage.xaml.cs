@@ -12,6 +12,9 @@ namespace BelreRel
         public TrueStoriesTabPage()
         {
             InitializeComponent();
+            // LoadTabPages must run after InitializeComponent. Tabs appear in the order they are
+            // added, so PDF is first and shows on open.
+            LoadTabPages();
             // The ButtonStyle used by TrueStoriesPage's buttons comes from this tabbed page's
             // resources.
             TrueStoriesPage page = new TrueStoriesPage(1);

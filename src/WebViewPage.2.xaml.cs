@@ -4,20 +4,15 @@ using Xamarin.Forms.Xaml;
 
 namespace BelreRel
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class WebViewPage : ContentPage
     {
-        public WebViewPage()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Chaining to this() runs InitializeComponent first, which creates ctrlWebPreaching.
         /// Setting its Source before that would hit a null field.
         /// </summary>
         public WebViewPage(Preaching preaching) : this()
         {
+            this.preaching = preaching;
             LoadMagazinePage(preaching);
         }
 
@@ -74,8 +69,8 @@ namespace BelreRel
                 case Preaching.TrueStoriesAudio:
                     ctrlWebPreaching.Source = new Uri("https://truestories.example/");
                     break;
-                // Values without a case leave Source unset, so the page opens empty.
                 default:
+                    ctrlWebPreaching.Source = MethodsClass.GetJesusWebSite(preaching);
                     break;
             }
         }

@@ -15,12 +15,6 @@ namespace BelreRel
             InitializeComponent();
         }
 
-        public WebViewPage(Preaching pagetype)
-        {
-            InitializeComponent();
-            preaching = pagetype;
-        }
-
         /// <summary>
         /// Only stores the new page type; the web view picks it up on the next size allocation, not
         /// at once.
@@ -36,7 +30,7 @@ namespace BelreRel
             
             // Set on every size allocation, so a resize or rotation reloads the page from its
             // start address.
-            webView.Source = MethodsClass.GetJesusWebSite(preaching);
+            LoadMagazinePage(preaching);
         }
     }
 }

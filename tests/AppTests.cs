@@ -1,0 +1,77 @@
+using System.Linq;
+using BelreRel;
+using Host;
+using Xamarin.Forms;
+using Xunit;
+
+// One class, so that the tests, which share Xamarin.Forms' static platform, run one at a time.
+public class AppTests
+{
+    readonly Phone phone = new Phone();
+
+    [Fact]
+    public void HomePageHasItsButtonsAndAboutUs()
+    {
+        var home = phone.Show();
+        Assert.StartsWith("== MainPage \"Hand of Jesus\"", home);
+        Assert.Equal(9, phone.Find<Button>().Count());
+        Assert.Contains("toolbar item: About us", home);
+    }
+
+    [Theory]
+    [InlineData("Preaching", ">Preaching Collection</a>")]
+    [InlineData("Magazine", ">Magazines Collection</a>")]
+    [InlineData("Week Preaching", "https://drive.google.com/drive/u/1/folders/WEEK_PREACHING_FOLDER_ID")]
+    [InlineData("Audio Magazine", "http://audiomagazine.example/2018/05/audio-magazine.html")]
+    [InlineData("Daily Devotion", "http://dailymessage.example/p/todays-message.html")]
+    [InlineData("Jesus Coming Messages", ">Jesus Coming Message</a>")]
+    [InlineData("True Stories-I", "https://drive.google.com/drive/u/0/folders/TRUE_STORIES_FOLDER_ID")]
+    public void HomeButtonShowsItsSource(string tap, string source)
+    {
+        phone.Show();
+        var shown = phone.Do(tap);
+        Assert.IsType<WebViewPage>(phone.Shown);
+        Assert.Contains(source, shown);
+    }
+
+    [Fact]
+    public void AboutUsButtonAndToolbarItemShowTheAboutAddress()
+    {
+        phone.Show();
+        ((IButtonController)phone.Find<Button>().Last()).SendClicked();
+        Assert.Contains("web view: https://www.preaching-site.example/jesus-1", phone.Show());
+        phone.Do("pop");
+        phone.Do("pop");
+        ((IMenuItemController)phone.Shown.ToolbarItems.Single()).Activate();
+        Assert.Contains("web view: https://www.preaching-site.example/jesus-1", phone.Show());
+    }
+
+    [Fact]
+    public void BackAndForwardAskTheWebViewOnlyOnceThereIsHistory()
+    {
+        phone.Show();
+        phone.Do("Preaching");
+        var controller = (IWebViewController)phone.Find<WebView>().Single();
+        int backs = 0, forwards = 0;
+        controller.GoBackRequested += (s, e) => backs++;
+        controller.GoForwardRequested += (s, e) => forwards++;
+        Assert.Contains("refused: Back is disabled", phone.Do("Back"));
+        Assert.Contains("refused: Forward is disabled", phone.Do("Forward"));
+        phone.Do("link https://drive.google.com/x");
+        Assert.Contains(">Preaching Collection</a>", phone.Do("Back"));
+        Assert.Contains("web view: https://drive.google.com/x", phone.Do("Forward"));
+        Assert.Equal((1, 1), (backs, forwards));
+    }
+
+    [Fact]
+    public void LoadNewUrlShowsAtTheNextSizeAllocation()
+    {
+        phone.Show();
+        phone.Do("Preaching");
+        var page = (WebViewPage)phone.Shown;
+        page.LoadNewUrl(Preaching.DailyDevotion);
+        Assert.Contains(">Preaching Collection</a>", phone.Show());
+        page.Layout(new Rectangle(0, 0, 640, 360));
+        Assert.Contains("web view: http://dailymessage.example/p/todays-message.html", phone.Show());
+    }
+}
