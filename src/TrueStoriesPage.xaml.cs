@@ -1,3 +1,5 @@
+using System;
+using System.Windows.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -14,6 +16,10 @@ namespace BelreRel
         string isurl1 = @"https://www.stories-site.example/the-red-yellow-coloured-liquids";
         string gburl1 = @"https://www.stories-site.example/story-three";
         string itturl1 = @"https://www.stories-site.example/story-four";
+        public ICommand narComm => new Command(() => Device.OpenUri(new Uri(nurl1)));
+        public ICommand isCommand => new Command(() => Device.OpenUri(new Uri(isurl1)));
+        public ICommand gbCommand => new Command(() => Device.OpenUri(new Uri(gburl1)));
+        public ICommand itCommand => new Command(() => Device.OpenUri(new Uri(itturl1)));
         /// <summary>
         /// Stays 0 when the parameterless constructor is used; the tab page passes 1 or 2.
         /// </summary>
@@ -21,12 +27,14 @@ namespace BelreRel
         public TrueStoriesPage(int pageno)
         {
             InitializeComponent();
+            BindingContext = this;
             pagenumber = pageno;
         }
 
         public TrueStoriesPage()
         {
             InitializeComponent();
+            BindingContext = this;
         }
     }
 }

@@ -74,4 +74,33 @@ public class AppTests
         page.Layout(new Rectangle(0, 0, 640, 360));
         Assert.Contains("web view: http://dailymessage.example/p/todays-message.html", phone.Show());
     }
+
+    [Fact]
+    public void TrueStoriesTwoOpensTheTabPageWithStyledStoryButtons()
+    {
+        phone.Show();
+        var home = phone.Shown;
+        phone.Do("True Stories-II");
+        var tabs = (TrueStoriesTabPage)phone.Shown;
+        Assert.False(NavigationPage.GetHasNavigationBar(home));
+        Assert.Equal(new[] { "PDF", "Audio", "True Stories-I", "True Stories-II" }, tabs.Children.Select(c => c.Title));
+        Assert.Contains("web view: https://drive.google.com/drive/u/0/folders/TRUE_STORIES_FOLDER_ID", phone.Show());
+        Assert.Contains("web view: https://truestories.example/", phone.Do("tab Audio"));
+        foreach (var story in new[] { "True Stories-I", "True Stories-II" })
+        {
+            phone.Do("tab " + story);
+            var buttons = phone.Find<Button>().ToList();
+            Assert.Equal(new[] { "Truth Stories-I", "Truth Stories-II", "Truth Stories-III", "Truth Stories-IV" }, buttons.Select(b => b.Text));
+            Assert.All(buttons, b => Assert.Same(tabs.Resources["ButtonStyle"], b.Style));
+        }
+    }
+
+    [Fact]
+    public void StoryButtonOpensItsAddress()
+    {
+        phone.Show();
+        phone.Do("True Stories-II");
+        phone.Do("tab True Stories-I");
+        Assert.StartsWith("open https://www.stories-site.example/story-three", phone.Do("Truth Stories-III"));
+    }
 }
