@@ -41,14 +41,12 @@ namespace Host
 
         public Page Shown => ((NavigationPage)App.MainPage).CurrentPage;
 
-        public Page ShownContent => Shown is TabbedPage tabs ? tabs.CurrentPage : Shown;
-
-        public IEnumerable<T> Find<T>() => All(ShownContent).OfType<T>();
+        public IEnumerable<T> Find<T>() => All(Shown is TabbedPage tabs ? tabs.CurrentPage : Shown).OfType<T>();
 
         static IEnumerable<Element> All(Element element) =>
             new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(All));
 
-        public Browser BrowserOf(WebView view)
+        Browser BrowserOf(WebView view)
         {
             if (!browsers.TryGetValue(view, out var browser))
             {
