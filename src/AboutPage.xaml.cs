@@ -16,13 +16,20 @@ namespace BelreRel
             }
         }
 
+        bool aboutPushed = false;
+
         /// <summary>
-        /// Runs on every layout pass, including rotation, and each run pushes another Aboutus
-        /// WebViewPage; base.OnSizeAllocated is not called here.
+        /// Runs on every layout pass, including rotation; only the first one pushes the Aboutus
+        /// WebViewPage.
         /// </summary>
         protected override void OnSizeAllocated(double width, double height)
         {
-            Navigation.PushAsync(new WebViewPage(Preaching.Aboutus));
+            base.OnSizeAllocated(width, height);
+            if (!aboutPushed)
+            {
+                aboutPushed = true;
+                Navigation.PushAsync(new WebViewPage(Preaching.Aboutus));
+            }
         }
     }
 }

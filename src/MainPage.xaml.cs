@@ -87,5 +87,12 @@ namespace BelreRel
             NavigationPage.SetHasNavigationBar(this, false);
             Navigation.PushAsync(new TrueStoriesTabPage());
         }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            // Shows the navigation bar again when the user comes back from the tabbed story page.
+            NavigationPage.SetHasNavigationBar(this, true);
+        }
     }
 }

@@ -18,6 +18,7 @@ namespace BelreRel
 
         void LoadMagazinePage(Preaching preaching)
         {
+            loaded = preaching;
             // Only the inline HTML cases use this source. The others assign a Uri, which converts
             // to a URL source.
             var htmlSource = new HtmlWebViewSource();

@@ -10,6 +10,7 @@ namespace BelreRel
         /// Stays Preaching when the parameterless constructor is used.
         /// </summary>
         Preaching preaching = Preaching.Preaching;
+        Preaching? loaded;
         public WebViewPage()
         {
             InitializeComponent();
@@ -28,9 +29,12 @@ namespace BelreRel
         {
             base.OnSizeAllocated(width, height);
             
-            // Set on every size allocation, so a resize or rotation reloads the page from its
-            // start address.
-            LoadMagazinePage(preaching);
+            // Loads only a page type that is not loaded yet, so a resize or rotation keeps the
+            // page the user browsed to.
+            if (loaded != preaching)
+            {
+                LoadMagazinePage(preaching);
+            }
         }
     }
 }

@@ -41,6 +41,9 @@ public class AppTests
         ((IButtonController)phone.Find<Button>().Last()).SendClicked();
         Assert.Contains("web view: https://www.preaching-site.example/jesus-1", phone.Show());
         phone.Do("pop");
+        var about = phone.Shown;
+        about.Layout(new Rectangle(0, 0, 640, 360));
+        Assert.Same(about, phone.Shown);
         phone.Do("pop");
         ((IMenuItemController)phone.Shown.ToolbarItems.Single()).Activate();
         Assert.Contains("web view: https://www.preaching-site.example/jesus-1", phone.Show());
@@ -64,11 +67,15 @@ public class AppTests
     }
 
     [Fact]
-    public void LoadNewUrlShowsAtTheNextSizeAllocation()
+    public void RotationKeepsTheBrowsedPageAndLoadNewUrlShowsAtTheNextSizeAllocation()
     {
         phone.Show();
         phone.Do("Preaching");
         var page = (WebViewPage)phone.Shown;
+        phone.Do("link https://drive.google.com/x");
+        page.Layout(new Rectangle(0, 0, 640, 360));
+        Assert.Contains("web view: https://drive.google.com/x", phone.Show());
+        phone.Do("Back");
         page.LoadNewUrl(Preaching.DailyDevotion);
         Assert.Contains(">Preaching Collection</a>", phone.Show());
         page.Layout(new Rectangle(0, 0, 640, 360));
