@@ -4,18 +4,18 @@ namespace BelreRel
 {
     public partial class MainPage : ContentPage
     {
-        WebViewPage webView = null;
+        WebViewPage webViewPage = null;
         public MainPage()
         {
             InitializeComponent();
-            if(webView == null)
+            if(webViewPage == null)
             {
-                webView = new WebViewPage();
+                webViewPage = new WebViewPage();
             }
         }
 
         /// <summary>
-        /// Every home button but True Stories-II shares this handler, so the page is picked from
+        /// The home buttons that push a WebViewPage share this handler, so the page is picked from
         /// the button's visible Text; renaming a button in MainPage.xaml without changing its case
         /// here sends it to the default.
         /// </summary>
@@ -24,7 +24,7 @@ namespace BelreRel
             // Any text with no matching case falls back to Weekpreaching, both here and in the
             // default branch.
             Preaching pagetype = Preaching.Weekpreaching;
-            switch(((Button)(sender)).Text)
+            switch(((Button)sender).Text)
             {
                 case "Preaching":
                     {
