@@ -7,7 +7,7 @@ namespace BelreRel
     {
         void Display(string url);
         void LoadNewUrl(Preaching preaching);
-        void TestFunction(Preaching preachiing);
+        void TestFunction(Preaching preaching);
         void AboutUs(Preaching preaching);
     }
 }
